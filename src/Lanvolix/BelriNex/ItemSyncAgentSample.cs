@@ -164,6 +164,7 @@ namespace Lanvolix.BelriNex
             serverSyncProvider = new DbServerSyncProvider();
             serverSyncProvider.SyncProgress += new EventHandler<SyncProgressEventArgs>(serverSyncProvider_SyncProgress);
             serverSyncProvider.ApplyChangeFailed += new EventHandler<ApplyChangeFailedEventArgs>(serverSyncProvider_ApplyChangeFailed);
+            clientSyncProvider = new SqlClientSyncProvider();
             clientSyncProvider.ApplyChangeFailed += new EventHandler<ApplyChangeFailedEventArgs>(clientSyncProvider_ApplyChangeFailed);
 
             // The client is the local side and the server the remote side; the agent relies on

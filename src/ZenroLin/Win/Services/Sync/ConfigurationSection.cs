@@ -7,7 +7,7 @@ namespace ZenroLin.Win.Services.Sync
     /// Generic keyed list read from an XML config section; T must have a constructor taking an
     /// XmlAttributeCollection.
     /// </summary>
-    public class ConfigurationSection<T> {
+    public class ConfigurationSection<T> : System.Configuration.IConfigurationSectionHandler {
         public Dictionary<string, T> Items {
             get { return items; }
         }
@@ -44,6 +44,13 @@ namespace ZenroLin.Win.Services.Sync
                         items.Clear();
                         break;
                 }
+        }
+
+        /// <summary>
+        /// Lets App.config register the class as the handler of its section.
+        /// </summary>
+        public object Create(object parent, object configContext, XmlNode section) {
+            return new ConfigurationSection<T>(section);
         }
 
         public static ConfigurationSection<T> GetConfig(string sectionName) {

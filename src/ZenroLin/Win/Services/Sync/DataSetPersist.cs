@@ -18,7 +18,7 @@ namespace ZenroLin.Win.Services.Sync
         /// </summary>
         /// <param name="system_type_id">system_type_id</param>
         /// <returns>Тип соответствующий типу столбца</returns>
-        static SqlDbType GetSqlDbType(int system_type_id)
+        internal static SqlDbType GetSqlDbType(int system_type_id)
         {
             switch (system_type_id)
             {
@@ -64,7 +64,7 @@ namespace ZenroLin.Win.Services.Sync
         /// </summary>
         /// <param name="name">Имя таблицы</param>
         /// <returns>Имя в квадратных скобках</returns>
-        static string QuoteIdentifier(string name)
+        internal static string QuoteIdentifier(string name)
         {
             // Doubles each closing bracket so the name stays a single bracketed identifier. A null
             // name becomes [].
@@ -160,7 +160,7 @@ namespace ZenroLin.Win.Services.Sync
                     {
                         // Errors go to the event log and are not rethrown, so the caller cannot
                         // tell that a table failed.
-                        SyncService.Current.WriteEntry(ZenroLin.Shared.Exceptions.ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+                        SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
                     }
                     finally
                     {
@@ -253,7 +253,7 @@ namespace ZenroLin.Win.Services.Sync
             }
             catch (Exception ex)
             {
-                SyncService.Current.WriteEntry(ZenroLin.Shared.Exceptions.ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+                SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
             }
             finally
             {

@@ -213,7 +213,7 @@ namespace ZenroLin.Win.Services.Sync
         /// <summary>
         /// Returns null when a sync is already running or when it fails.
         /// </summary>
-        private SyncStatistics Synchronize() {
+        public new SyncStatistics Synchronize() {
             SyncStatistics ss = null;
             if(IsSyncing)
                 return null;

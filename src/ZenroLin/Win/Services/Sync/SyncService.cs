@@ -242,6 +242,7 @@ namespace ZenroLin.Win.Services.Sync
         {
             components = new System.ComponentModel.Container();
             this.ServiceName = "ZenroLin Sync Service";
+            this.CanPauseAndContinue = true;
             this.EventLog.Source = this.ServiceName;
             this.EventLog.Log = "Application";
             if (!EventLog.SourceExists(this.ServiceName))

@@ -363,149 +363,149 @@ namespace ZenroLin.Win.Services.Sync.ZenroLin.Web.Services {
         
         public event GetTowCompletedEventHandler GetTowCompleted;
         
-        public event GetTowsCompletedEventHandler GetTowsCompleted;
+        private GetTowsCompletedEventHandler getTowsCompletedEvent;
         
-        public event GetTripVehicleContractCompletedEventHandler GetTripVehicleContractCompleted;
+        private GetTripVehicleContractCompletedEventHandler getTripVehicleContractCompletedEvent;
         
-        public event TestReturnValueCompletedEventHandler TestReturnValueCompleted;
+        private TestReturnValueCompletedEventHandler testReturnValueCompletedEvent;
         
-        public event DeleteAccidentCompletedEventHandler DeleteAccidentCompleted;
+        private DeleteAccidentCompletedEventHandler deleteAccidentCompletedEvent;
         
-        public event DeleteTowCompletedEventHandler DeleteTowCompleted;
+        private DeleteTowCompletedEventHandler deleteTowCompletedEvent;
         
-        public event DeleteRouteCompletedEventHandler DeleteRouteCompleted;
+        private DeleteRouteCompletedEventHandler deleteRouteCompletedEvent;
         
-        public event DeleteRouteDataLogCompletedEventHandler DeleteRouteDataLogCompleted;
+        private DeleteRouteDataLogCompletedEventHandler deleteRouteDataLogCompletedEvent;
         
-        public event DeleteLoadCompletedEventHandler DeleteLoadCompleted;
+        private DeleteLoadCompletedEventHandler deleteLoadCompletedEvent;
         
-        public event DeleteUsersCompletedEventHandler DeleteUsersCompleted;
+        private DeleteUsersCompletedEventHandler deleteUsersCompletedEvent;
         
-        public event DeleteCompletedEventHandler DeleteCompleted;
+        private DeleteCompletedEventHandler deleteCompletedEvent;
         
-        public event SetOutstandingWorkItemsAsDeletedCompletedEventHandler SetOutstandingWorkItemsAsDeletedCompleted;
+        private SetOutstandingWorkItemsAsDeletedCompletedEventHandler setOutstandingWorkItemsAsDeletedCompletedEvent;
         
-        public event AddVehicleRecoveryWithDeliveryCompletedEventHandler AddVehicleRecoveryWithDeliveryCompleted;
+        private AddVehicleRecoveryWithDeliveryCompletedEventHandler addVehicleRecoveryWithDeliveryCompletedEvent;
         
-        public event TestAddVehicleRecoveryCompletedEventHandler TestAddVehicleRecoveryCompleted;
+        private TestAddVehicleRecoveryCompletedEventHandler testAddVehicleRecoveryCompletedEvent;
         
-        public event TestAddRoadsideAssistanceCompletedEventHandler TestAddRoadsideAssistanceCompleted;
+        private TestAddRoadsideAssistanceCompletedEventHandler testAddRoadsideAssistanceCompletedEvent;
         
-        public event TestAddVehicleRecoveryWithUserNameAndVehicleRecoveryIDCompletedEventHandler TestAddVehicleRecoveryWithUserNameAndVehicleRecoveryIDCompleted;
+        private TestAddVehicleRecoveryWithUserNameAndVehicleRecoveryIDCompletedEventHandler testAddVehicleRecoveryWithUserNameAndVehicleRecoveryIDCompletedEvent;
         
-        public event TestAddVehicleRecovery2CompletedEventHandler TestAddVehicleRecovery2Completed;
+        private TestAddVehicleRecovery2CompletedEventHandler testAddVehicleRecovery2CompletedEvent;
         
-        public event TestAddVehicleRecoveryDeliveryCompletedEventHandler TestAddVehicleRecoveryDeliveryCompleted;
+        private TestAddVehicleRecoveryDeliveryCompletedEventHandler testAddVehicleRecoveryDeliveryCompletedEvent;
         
-        public event TestAddVehicleRecoveryWithDeliveryCompletedEventHandler TestAddVehicleRecoveryWithDeliveryCompleted;
+        private TestAddVehicleRecoveryWithDeliveryCompletedEventHandler testAddVehicleRecoveryWithDeliveryCompletedEvent;
         
-        public event TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDCompletedEventHandler TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDCompleted;
+        private TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDCompletedEventHandler testAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDCompletedEvent;
         
-        public event TestAddMotorCycleVehicleRecoveryAndDeliveryCompletedEventHandler TestAddMotorCycleVehicleRecoveryAndDeliveryCompleted;
+        private TestAddMotorCycleVehicleRecoveryAndDeliveryCompletedEventHandler testAddMotorCycleVehicleRecoveryAndDeliveryCompletedEvent;
         
-        public event TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDNonCODCompletedEventHandler TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDNonCODCompleted;
+        private TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDNonCODCompletedEventHandler testAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDNonCODCompletedEvent;
         
-        public event GetUserOdometerReadingsTestCompletedEventHandler GetUserOdometerReadingsTestCompleted;
+        private GetUserOdometerReadingsTestCompletedEventHandler getUserOdometerReadingsTestCompletedEvent;
         
-        public event GetUserOdometerReadingsCompletedEventHandler GetUserOdometerReadingsCompleted;
+        private GetUserOdometerReadingsCompletedEventHandler getUserOdometerReadingsCompletedEvent;
         
-        public event GetUserStatisticsCompletedEventHandler GetUserStatisticsCompleted;
+        private GetUserStatisticsCompletedEventHandler getUserStatisticsCompletedEvent;
         
-        public event TestVehicleRecoveryServicesCompletedEventHandler TestVehicleRecoveryServicesCompleted;
+        private TestVehicleRecoveryServicesCompletedEventHandler testVehicleRecoveryServicesCompletedEvent;
         
-        public event AddWorkItemLocationCompletedEventHandler AddWorkItemLocationCompleted;
+        private AddWorkItemLocationCompletedEventHandler addWorkItemLocationCompletedEvent;
         
-        public event AddLocationCompletedEventHandler AddLocationCompleted;
+        private AddLocationCompletedEventHandler addLocationCompletedEvent;
         
-        public event GetGPSLocationsCompletedEventHandler GetGPSLocationsCompleted;
+        private GetGPSLocationsCompletedEventHandler getGPSLocationsCompletedEvent;
         
-        public event AddLocationContractCompletedEventHandler AddLocationContractCompleted;
+        private AddLocationContractCompletedEventHandler addLocationContractCompletedEvent;
         
-        public event enumWorkItemSystemTypesCompletedEventHandler enumWorkItemSystemTypesCompleted;
+        private enumWorkItemSystemTypesCompletedEventHandler enumWorkItemSystemTypesCompletedEvent;
         
-        public event GetVehicleRecoveryLocationsCompletedEventHandler GetVehicleRecoveryLocationsCompleted;
+        private GetVehicleRecoveryLocationsCompletedEventHandler getVehicleRecoveryLocationsCompletedEvent;
         
-        public event GetAllGPSLocationsDefaultCompletedEventHandler GetAllGPSLocationsDefaultCompleted;
+        private GetAllGPSLocationsDefaultCompletedEventHandler getAllGPSLocationsDefaultCompletedEvent;
         
-        public event GetAllGPSLocationsCompletedEventHandler GetAllGPSLocationsCompleted;
+        private GetAllGPSLocationsCompletedEventHandler getAllGPSLocationsCompletedEvent;
         
-        public event SplitSQLonGOCompletedEventHandler SplitSQLonGOCompleted;
+        private SplitSQLonGOCompletedEventHandler splitSQLonGOCompletedEvent;
         
-        public event CreateDatabaseCompletedEventHandler CreateDatabaseCompleted;
+        private CreateDatabaseCompletedEventHandler createDatabaseCompletedEvent;
         
-        public event GetClientNameCompletedEventHandler GetClientNameCompleted;
+        private GetClientNameCompletedEventHandler getClientNameCompletedEvent;
         
-        public event GetConfigValueCompletedEventHandler GetConfigValueCompleted;
+        private GetConfigValueCompletedEventHandler getConfigValueCompletedEvent;
         
-        public event EmptyGuidCompletedEventHandler EmptyGuidCompleted;
+        private EmptyGuidCompletedEventHandler emptyGuidCompletedEvent;
         
-        public event SendGoToSafePlaceCompletedEventHandler SendGoToSafePlaceCompleted;
+        private SendGoToSafePlaceCompletedEventHandler sendGoToSafePlaceCompletedEvent;
         
-        public event SendReturnToHomebaseCompletedEventHandler SendReturnToHomebaseCompleted;
+        private SendReturnToHomebaseCompletedEventHandler sendReturnToHomebaseCompletedEvent;
         
-        public event SendLeaveHomebaseCompletedEventHandler SendLeaveHomebaseCompleted;
+        private SendLeaveHomebaseCompletedEventHandler sendLeaveHomebaseCompletedEvent;
         
-        public event PushLogOutToAllUsersCompletedEventHandler PushLogOutToAllUsersCompleted;
+        private PushLogOutToAllUsersCompletedEventHandler pushLogOutToAllUsersCompletedEvent;
         
-        public event IssueSyncCompletedEventHandler IssueSyncCompleted;
+        private IssueSyncCompletedEventHandler issueSyncCompletedEvent;
         
-        public event IssueWorkItemsCompletedEventHandler IssueWorkItemsCompleted;
+        private IssueWorkItemsCompletedEventHandler issueWorkItemsCompletedEvent;
         
-        public event GetAllDriversCompletedEventHandler GetAllDriversCompleted;
+        private GetAllDriversCompletedEventHandler getAllDriversCompletedEvent;
         
-        public event GetDriverCompletedEventHandler GetDriverCompleted;
+        private GetDriverCompletedEventHandler getDriverCompletedEvent;
         
-        public event GetUserGuidCompletedEventHandler GetUserGuidCompleted;
+        private GetUserGuidCompletedEventHandler getUserGuidCompletedEvent;
         
-        public event AddDriverContractFromXmlStringCompletedEventHandler AddDriverContractFromXmlStringCompleted;
+        private AddDriverContractFromXmlStringCompletedEventHandler addDriverContractFromXmlStringCompletedEvent;
         
-        public event AddDriverContractCompletedEventHandler AddDriverContractCompleted;
+        private AddDriverContractCompletedEventHandler addDriverContractCompletedEvent;
         
-        public event SetDriverPasswordCompletedEventHandler SetDriverPasswordCompleted;
+        private SetDriverPasswordCompletedEventHandler setDriverPasswordCompletedEvent;
         
-        public event SetDriverActiveCompletedEventHandler SetDriverActiveCompleted;
+        private SetDriverActiveCompletedEventHandler setDriverActiveCompletedEvent;
         
-        public event GetDriverGPSLocationsCompletedEventHandler GetDriverGPSLocationsCompleted;
+        private GetDriverGPSLocationsCompletedEventHandler getDriverGPSLocationsCompletedEvent;
         
-        public event AddDriverCompletedEventHandler AddDriverCompleted;
+        private AddDriverCompletedEventHandler addDriverCompletedEvent;
         
-        public event HasUserCompletedLeaveHomeBaseCompletedEventHandler HasUserCompletedLeaveHomeBaseCompleted;
+        private HasUserCompletedLeaveHomeBaseCompletedEventHandler hasUserCompletedLeaveHomeBaseCompletedEvent;
         
-        public event UserLeaveHomeBaseDateCompletedCompletedEventHandler UserLeaveHomeBaseDateCompletedCompleted;
+        private UserLeaveHomeBaseDateCompletedCompletedEventHandler userLeaveHomeBaseDateCompletedCompletedEvent;
         
-        public event AddCheckPointCompletedEventHandler AddCheckPointCompleted;
+        private AddCheckPointCompletedEventHandler addCheckPointCompletedEvent;
         
-        public event AddCheckPointWithValuesCompletedEventHandler AddCheckPointWithValuesCompleted;
+        private AddCheckPointWithValuesCompletedEventHandler addCheckPointWithValuesCompletedEvent;
         
-        public event GetAllCheckPointsCompletedEventHandler GetAllCheckPointsCompleted;
+        private GetAllCheckPointsCompletedEventHandler getAllCheckPointsCompletedEvent;
         
-        public event GetCheckPointCompletedEventHandler GetCheckPointCompleted;
+        private GetCheckPointCompletedEventHandler getCheckPointCompletedEvent;
         
-        public event AddCompanyCompletedEventHandler AddCompanyCompleted;
+        private AddCompanyCompletedEventHandler addCompanyCompletedEvent;
         
-        public event GetAllCompaniesCompletedEventHandler GetAllCompaniesCompleted;
+        private GetAllCompaniesCompletedEventHandler getAllCompaniesCompletedEvent;
         
-        public event GetCompanyCompletedEventHandler GetCompanyCompleted;
+        private GetCompanyCompletedEventHandler getCompanyCompletedEvent;
         
-        public event AddVehicleByValuesCompletedEventHandler AddVehicleByValuesCompleted;
+        private AddVehicleByValuesCompletedEventHandler addVehicleByValuesCompletedEvent;
         
-        public event AddVehicleCompletedEventHandler AddVehicleCompleted;
+        private AddVehicleCompletedEventHandler addVehicleCompletedEvent;
         
-        public event GetAllVehicleesCompletedEventHandler GetAllVehicleesCompleted;
+        private GetAllVehicleesCompletedEventHandler getAllVehicleesCompletedEvent;
         
-        public event GetVehicleCompletedEventHandler GetVehicleCompleted;
+        private GetVehicleCompletedEventHandler getVehicleCompletedEvent;
         
-        public event GetVehicleByVehicleRegNoCompletedEventHandler GetVehicleByVehicleRegNoCompleted;
+        private GetVehicleByVehicleRegNoCompletedEventHandler getVehicleByVehicleRegNoCompletedEvent;
         
-        public event GetVehicleByVINCompletedEventHandler GetVehicleByVINCompleted;
+        private GetVehicleByVINCompletedEventHandler getVehicleByVINCompletedEvent;
         
-        public event AddBranchByValuesCompletedEventHandler AddBranchByValuesCompleted;
+        private AddBranchByValuesCompletedEventHandler addBranchByValuesCompletedEvent;
         
-        public event AddBranchCompletedEventHandler AddBranchCompleted;
+        private AddBranchCompletedEventHandler addBranchCompletedEvent;
         
-        public event GetAllBranchesCompletedEventHandler GetAllBranchesCompleted;
+        private GetAllBranchesCompletedEventHandler getAllBranchesCompletedEvent;
         
-        public event GetBranchCompletedEventHandler GetBranchCompleted;
+        private GetBranchCompletedEventHandler getBranchCompletedEvent;
         
         public event AddPrincipalCompletedEventHandler AddPrincipalCompleted;
         
@@ -598,5 +598,584 @@ namespace ZenroLin.Win.Services.Sync.ZenroLin.Web.Services {
         public event CustomerVisitInputsCompletedEventHandler CustomerVisitInputsCompleted;
         
         public event TestAddCustomerVisitCompletedEventHandler TestAddCustomerVisitCompleted;
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddException", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void AddException(string exceptionType, string message, string clientId, string code) {
+            this.Invoke("AddException", new object[] {
+                        exceptionType,
+                        message,
+                        clientId,
+                        code});
+        }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCustomerVisitInputCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCustomerVisitsFromFileCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCustomerVisitsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCustomerVisitsToRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCustomerVisitsAndCreateUserDailyRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCustomerVisitLocationsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCaseCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddCaseCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddBootStockCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void VehicleRecoveryInputsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleRecoveryInputCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleVehicleRecoveryInspectionCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleVehicleRecoveryInspection_altCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleVehicleRecoveryOutputCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleRecoveryDeliveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleRecoveryInspectionCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddRoadsideAssistanceInputContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleRecoveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AdhocVehicleRecoveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void CancelVehicleRecoveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetTowCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetTowsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetTripVehicleContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestReturnValueCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteAccidentCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteTowCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteRouteDataLogCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteLoadCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteUsersCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void DeleteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SetOutstandingWorkItemsAsDeletedCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleRecoveryWithDeliveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecoveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddRoadsideAssistanceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecoveryWithUserNameAndVehicleRecoveryIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecovery2CompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecoveryDeliveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecoveryWithDeliveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddMotorCycleVehicleRecoveryAndDeliveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddVehicleRecoveryWithDeliveryWithUserNameAndVehicleRecoveryIDNonCODCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetUserOdometerReadingsTestCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetUserOdometerReadingsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetUserStatisticsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestVehicleRecoveryServicesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddWorkItemLocationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddLocationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetGPSLocationsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddLocationContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void enumWorkItemSystemTypesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleRecoveryLocationsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllGPSLocationsDefaultCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllGPSLocationsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SplitSQLonGOCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void CreateDatabaseCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetClientNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetConfigValueCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void EmptyGuidCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SendGoToSafePlaceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SendReturnToHomebaseCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SendLeaveHomebaseCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void PushLogOutToAllUsersCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void IssueSyncCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void IssueWorkItemsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllDriversCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetDriverCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetUserGuidCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddDriverContractFromXmlStringCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddDriverContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SetDriverPasswordCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void SetDriverActiveCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetDriverGPSLocationsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddDriverCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void HasUserCompletedLeaveHomeBaseCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void UserLeaveHomeBaseDateCompletedCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCheckPointCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCheckPointWithValuesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllCheckPointsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCheckPointCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCompanyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllCompaniesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCompanyCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleByValuesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllVehicleesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleByVehicleRegNoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetVehicleByVINCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddBranchByValuesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddBranchCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllBranchesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetBranchCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddPrincipalCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllPrincipalsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetPrincipalCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCustomerCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllCustomersCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCustomerCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddLookupItemCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddLookupItemContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllLookupItemsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetLookupItemsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetLookupItemCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddExceptionCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddMessageLogByParamsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddMessageByUserNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddMessageByUserGuidCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddMessageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetAllMessagesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetMessageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddMessageInputContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddVehicleRecoveryFromLogsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void ReAssignVehicleRecoveryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddRouteFromLogsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddToExistingRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddZalriRixTestRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddZalriRixTestLoadCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddZalriRixTestLoadsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddNordeLiaTestRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddCustomerVisitsAndCreateUserDailyRouteAddCustomerVisitsAndCreateUserDailyRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void ViewTestRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void ViewTestVehicleRecoveryInputContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void ViewDefaultTestRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddRouteFromFileCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void OverwriteRouteFromFileCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCustomerVisitOutputCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetCustomerVisitDocumentOutputContractCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TodaysRoutesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetRoutesRoutesCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AdhocRouteCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddLoadCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void GetLoadCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void AddCustomerVisitCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void CustomerVisitInputsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.5420")]
+    public delegate void TestAddCustomerVisitCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
 }
