@@ -278,7 +278,7 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
             string list = string.Join(", ", columns.Select(DataSetPersist.QuoteIdentifier));
             string key = string.Join(" AND ", keys.Select(k => DataSetPersist.QuoteIdentifier(k) + " = @" + k));
             string unchanged = "(@sync_force_write = 1 OR ([LastUpdatedDate] IS NULL OR [LastUpdatedDate] <= @sync_last_received_anchor))";
-            string window = "> @sync_last_received_anchor AND {0} <= @sync_new_received_anchor";
+            Func<string, string> window = column => column + " > @sync_last_received_anchor AND " + column + " <= @sync_new_received_anchor";
 
             SyncAdapter adapter = new SyncAdapter { TableName = tableName };
             adapter.InsertCommand = AdapterCommand(types, tableName,
@@ -290,11 +290,11 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
             adapter.DeleteCommand = AdapterCommand(types, tableName,
                 string.Format("DELETE FROM {0} WHERE ({1}) AND {2} SET @sync_row_count = @@rowcount", table, key, unchanged));
             adapter.SelectIncrementalInsertsCommand = AdapterCommand(types, tableName,
-                string.Format("SELECT {0} FROM {1} WHERE ([CreatedDate] " + window + ")", list, table, "[CreatedDate]"));
+                string.Format("SELECT {0} FROM {1} WHERE ({2})", list, table, window("[CreatedDate]")));
             adapter.SelectIncrementalUpdatesCommand = AdapterCommand(types, tableName,
-                string.Format("SELECT {0} FROM {1} WHERE ([LastUpdatedDate] " + window + " AND [CreatedDate] <= @sync_last_received_anchor)", list, table, "[LastUpdatedDate]"));
+                string.Format("SELECT {0} FROM {1} WHERE ({2} AND [CreatedDate] <= @sync_last_received_anchor)", list, table, window("[LastUpdatedDate]")));
             adapter.SelectIncrementalDeletesCommand = AdapterCommand(types, tableName,
-                string.Format("SELECT FirstID AS {0} FROM sys_ReplicationTombstone WHERE NameOfTable = @NameOfTable AND DeletionDate " + window, DataSetPersist.QuoteIdentifier(keys[0]), "DeletionDate"));
+                string.Format("SELECT FirstID AS {0} FROM sys_ReplicationTombstone WHERE NameOfTable = @NameOfTable AND {1}", DataSetPersist.QuoteIdentifier(keys[0]), window("DeletionDate")));
             return adapter;
         }
 

@@ -1,0 +1,101 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using Xunit;
+using ZenroLin.Win.Services.Sync;
+
+namespace ZenroLin.Sync.Tests
+{
+    [Collection("stand-ins")]
+    public class DataSetPersistTests
+    {
+        private readonly StandIns standIns;
+
+        public DataSetPersistTests(StandIns standIns)
+        {
+            this.standIns = standIns;
+            if (SyncService.Current == null)
+                new SyncService();
+        }
+
+        private static DataSet Invoices()
+        {
+            using (StreamReader reader = new StreamReader(Path.Combine(StandIns.Root, "examples/data/Invoices.xml")))
+                return (DataSet)new XmlSerializer(typeof(DataSet)).Deserialize(reader);
+        }
+
+        [Fact]
+        public void SaveWritesTheChangesOfParentAndChildAndLogsTheUnknownTable()
+        {
+            string db = standIns.Database("sql/ZenroLin.sql", "examples/data/Invoices.sql");
+            int logged = StandIns.Entries().Length;
+
+            DataSetPersist.Save(Invoices(), new SqlConnection(db));
+
+            Assert.Equal(new[] { "1|INV-001|Acme", "2|INV-002|Globex Corporation", "4|INV-004|Umbrella" },
+                StandIns.Rows(db, "SELECT ID, Number, Customer FROM Invoice ORDER BY ID"));
+            Assert.Equal(new[] { "11|1|Bolts|120", "21|2|Nuts|50", "41|4|Gears|5", "42|4|Springs|8" },
+                StandIns.Rows(db, "SELECT ID, InvoiceID, Product, Quantity FROM InvoiceLine ORDER BY ID"));
+            Assert.Single(StandIns.Errors(logged), m => m.Contains("SqlException"));
+        }
+
+        [Fact]
+        public void ParentsAreInsertedFirstAndDeletedLastWhateverTheTableOrder()
+        {
+            string db = standIns.Database("sql/ZenroLin.sql", "examples/data/Invoices.sql");
+            DataSet data = new DataSet();
+            DataTable line = data.Tables.Add("InvoiceLine");
+            line.Columns.Add("ID", typeof(int));
+            line.Columns.Add("InvoiceID", typeof(int));
+            line.Columns.Add("Product", typeof(string));
+            line.Columns.Add("Quantity", typeof(int));
+            DataTable invoice = data.Tables.Add("Invoice");
+            invoice.Columns.Add("ID", typeof(int));
+            invoice.Columns.Add("Number", typeof(string));
+            invoice.Columns.Add("Customer", typeof(string));
+            data.Relations.Add(new DataRelation("Invoice_InvoiceLine", invoice.Columns["ID"], line.Columns["InvoiceID"], false));
+            invoice.Rows.Add(3, "INV-003", "Initech");
+            line.Rows.Add(31, 3, "Washers", 10);
+            line.Rows.Add(32, 3, "Screws", 20);
+            data.AcceptChanges();
+            foreach (DataRow row in line.Rows.Cast<DataRow>().Concat(invoice.Rows.Cast<DataRow>()).ToList())
+                row.Delete();
+            invoice.Rows.Add(5, "INV-005", "Hooli");
+            line.Rows.Add(51, 5, "Cogs", 3);
+            int logged = StandIns.Entries().Length;
+
+            DataSetPersist.Save(data, new SqlConnection(db));
+
+            Assert.Empty(StandIns.Errors(logged));
+            Assert.Equal(new[] { "1", "2", "5" }, StandIns.Rows(db, "SELECT ID FROM Invoice ORDER BY ID"));
+            Assert.Equal(new[] { "11|1", "21|2", "51|5" }, StandIns.Rows(db, "SELECT ID, InvoiceID FROM InvoiceLine ORDER BY ID"));
+        }
+
+        [Fact]
+        public void AFailedRowIsLoggedAndTheOtherTablesAreStillSaved()
+        {
+            string db = standIns.Database("sql/ZenroLin.sql", "examples/data/Invoices.sql");
+            DataSet data = new DataSet();
+            DataTable invoice = data.Tables.Add("Invoice");
+            invoice.Columns.Add("ID", typeof(int));
+            invoice.Columns.Add("Number", typeof(string));
+            invoice.Columns.Add("Customer", typeof(string));
+            invoice.Rows.Add(1, "INV-001", "Duplicate key");
+            DataTable line = data.Tables.Add("InvoiceLine");
+            line.Columns.Add("ID", typeof(int));
+            line.Columns.Add("InvoiceID", typeof(int));
+            line.Columns.Add("Product", typeof(string));
+            line.Columns.Add("Quantity", typeof(int));
+            line.Rows.Add(12, 1, "Rivets", 7);
+            int logged = StandIns.Entries().Length;
+
+            DataSetPersist.Save(data, new SqlConnection(db));
+
+            Assert.Single(StandIns.Errors(logged), m => m.Contains("SqlException"));
+            Assert.Equal(new[] { "1|Acme" }, StandIns.Rows(db, "SELECT ID, Customer FROM Invoice WHERE ID = 1"));
+            Assert.Equal(new[] { "11", "12", "21", "31", "32" }, StandIns.Rows(db, "SELECT ID FROM InvoiceLine ORDER BY ID"));
+        }
+    }
+}
