@@ -25,4 +25,5 @@ echo $! >"$run/zenrolinserver.pid"
 wait_for "$run/zenrolinserver.log"
 
 MONO_EVENTLOG_TYPE="local:$run/eventlog" mono-service -l:"$run/service.lock" -d:"$PWD/src/bin/Debug/net48" ZenroLin.Win.Services.Sync.exe
-echo "service started; pid $(cat "$run/service.lock")"
+for _ in $(seq 1 50); do [ -s "$run/service.lock" ] && break; sleep 0.2; done
+echo "service started, pid $(cat "$run/service.lock"); event log: $run/eventlog, exceptions sent to the server: $run/exceptions.log"

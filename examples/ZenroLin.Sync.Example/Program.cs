@@ -54,7 +54,17 @@ namespace ZenroLin.Sync.Example
                 data = (DataSet)new XmlSerializer(typeof(DataSet)).Deserialize(reader);
             DataSetPersist.Save(data, new SqlConnection(connectionString));
             foreach (DataTable table in data.Tables)
-                Print(connectionString, "SELECT * FROM [" + table.TableName + "]");
+            {
+                try
+                {
+                    Print(connectionString, "SELECT * FROM [" + table.TableName + "]");
+                }
+                catch (SqlException ex)
+                {
+                    Console.WriteLine("{0}: {1}", table.TableName, ex.Message);
+                }
+            }
+            Console.WriteLine("Errors are in the service's event log.");
         }
 
         private static void Items(string serverConnectionString, string clientConnectionString)

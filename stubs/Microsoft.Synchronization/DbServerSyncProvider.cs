@@ -270,7 +270,7 @@ namespace Microsoft.Synchronization.Data.Server
                     count = Convert.ToInt32(((IDataParameter)command.Parameters["@" + RowCountParameter]).Value);
                 if (count == 0)
                     return new DBConcurrencyException(string.Format("The {0} of a row of {1} changed no row: it was changed or deleted on this side since the last sync.",
-                        row.RowState.ToString().ToLowerInvariant(), row.Table.TableName));
+                        row.RowState == DataRowState.Added ? "insert" : row.RowState == DataRowState.Modified ? "update" : "delete", row.Table.TableName));
                 return null;
             }
             catch (Exception ex)
