@@ -201,7 +201,7 @@ namespace Microsoft.Synchronization.Data.Server
         /// </summary>
         public override SyncContext ApplyChanges(SyncGroupMetadata groupMetadata, DataSet dataSet, SyncSession syncSession)
         {
-            OnApplyingChanges(new ApplyingChangesEventArgs(dataSet));
+            OnApplyingChanges(new ApplyingChangesEventArgs());
             List<SyncTableMetadata> tables = groupMetadata.TablesMetadata.Where(t => dataSet.Tables.Contains(t.TableName)).ToList();
             int[] applied = new int[tables.Count], failed = new int[tables.Count];
             Connected(() =>

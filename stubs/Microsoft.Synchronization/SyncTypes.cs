@@ -363,12 +363,6 @@ namespace Microsoft.Synchronization.Data
     /// </summary>
     public class ApplyingChangesEventArgs : EventArgs
     {
-        public ApplyingChangesEventArgs(DataSet changes)
-        {
-            Changes = changes;
-        }
-
-        public DataSet Changes { get; private set; }
     }
 
     /// <summary>
