@@ -78,6 +78,7 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
             {
                 if (clientId == null)
                 {
+                    PrepareBookkeeping();
                     object stored = Scalar("SELECT [ClientId] FROM [" + ClientTable + "]");
                     if (stored == null)
                     {
@@ -105,12 +106,12 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
 
         public override void SetTableReceivedAnchor(string tableName, SyncAnchor anchor)
         {
-            Execute("UPDATE [" + AnchorsTable + "] SET [ReceivedAnchor] = @Anchor WHERE [TableName] = @TableName", "@TableName", tableName, "@Anchor", anchor.Anchor);
+            WriteAnchor(tableName, "ReceivedAnchor", anchor);
         }
 
         public override void SetTableSentAnchor(string tableName, SyncAnchor anchor)
         {
-            Execute("UPDATE [" + AnchorsTable + "] SET [SentAnchor] = @Anchor WHERE [TableName] = @TableName", "@TableName", tableName, "@Anchor", anchor.Anchor);
+            WriteAnchor(tableName, "SentAnchor", anchor);
         }
 
         /// <summary>
@@ -118,10 +119,17 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
         /// </summary>
         private SyncAnchor ReadAnchor(string tableName, string column)
         {
+            PrepareBookkeeping();
             object found = Scalar("SELECT COUNT(*) FROM [" + AnchorsTable + "] WHERE [TableName] = @TableName", "@TableName", tableName);
             if (Convert.ToInt32(found) == 0)
                 return null;
             return new SyncAnchor(Scalar("SELECT [" + column + "] FROM [" + AnchorsTable + "] WHERE [TableName] = @TableName", "@TableName", tableName) as byte[]);
+        }
+
+        private void WriteAnchor(string tableName, string column, SyncAnchor anchor)
+        {
+            PrepareBookkeeping();
+            Execute("UPDATE [" + AnchorsTable + "] SET [" + column + "] = @Anchor WHERE [TableName] = @TableName", "@TableName", tableName, "@Anchor", anchor.Anchor);
         }
 
         #endregion
@@ -134,6 +142,7 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
         /// </summary>
         public override void CreateSchema(SyncTable syncTable, SyncSchema syncSchema)
         {
+            PrepareBookkeeping();
             string name = DataSetPersist.QuoteIdentifier(syncTable.TableName);
             bool exists = TableExists(syncTable.TableName);
             switch (syncTable.CreationOption)
@@ -354,8 +363,6 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
         /// </summary>
         private object Run(string text, object[] parameters, Func<SqlCommand, object> run)
         {
-            if (!text.Contains("sys.tables"))
-                PrepareBookkeeping();
             using (SqlCommand command = new SqlCommand(text, Connection))
             {
                 for (int i = 0; i < parameters.Length; i += 2)
