@@ -26,6 +26,17 @@ namespace ZenroLin.Sync.Tests
                 return (DataSet)new XmlSerializer(typeof(DataSet)).Deserialize(reader);
         }
 
+        /// <summary>
+        /// A table of examples/data/Invoices.sql: text columns, the others int.
+        /// </summary>
+        private static DataTable Table(DataSet data, string name, params string[] columns)
+        {
+            DataTable table = data.Tables.Add(name);
+            foreach (string column in columns)
+                table.Columns.Add(column, column == "Number" || column == "Customer" || column == "Product" ? typeof(string) : typeof(int));
+            return table;
+        }
+
         [Fact]
         public void SaveWritesTheChangesOfParentAndChildAndLogsTheUnknownTable()
         {
@@ -46,15 +57,8 @@ namespace ZenroLin.Sync.Tests
         {
             string db = standIns.Database("sql/ZenroLin.sql", "examples/data/Invoices.sql");
             DataSet data = new DataSet();
-            DataTable line = data.Tables.Add("InvoiceLine");
-            line.Columns.Add("ID", typeof(int));
-            line.Columns.Add("InvoiceID", typeof(int));
-            line.Columns.Add("Product", typeof(string));
-            line.Columns.Add("Quantity", typeof(int));
-            DataTable invoice = data.Tables.Add("Invoice");
-            invoice.Columns.Add("ID", typeof(int));
-            invoice.Columns.Add("Number", typeof(string));
-            invoice.Columns.Add("Customer", typeof(string));
+            DataTable line = Table(data, "InvoiceLine", "ID", "InvoiceID", "Product", "Quantity");
+            DataTable invoice = Table(data, "Invoice", "ID", "Number", "Customer");
             data.Relations.Add(new DataRelation("Invoice_InvoiceLine", invoice.Columns["ID"], line.Columns["InvoiceID"], false));
             invoice.Rows.Add(3, "INV-003", "Initech");
             line.Rows.Add(31, 3, "Washers", 10);
@@ -78,16 +82,9 @@ namespace ZenroLin.Sync.Tests
         {
             string db = standIns.Database("sql/ZenroLin.sql", "examples/data/Invoices.sql");
             DataSet data = new DataSet();
-            DataTable invoice = data.Tables.Add("Invoice");
-            invoice.Columns.Add("ID", typeof(int));
-            invoice.Columns.Add("Number", typeof(string));
-            invoice.Columns.Add("Customer", typeof(string));
+            DataTable invoice = Table(data, "Invoice", "ID", "Number", "Customer");
             invoice.Rows.Add(1, "INV-001", "Duplicate key");
-            DataTable line = data.Tables.Add("InvoiceLine");
-            line.Columns.Add("ID", typeof(int));
-            line.Columns.Add("InvoiceID", typeof(int));
-            line.Columns.Add("Product", typeof(string));
-            line.Columns.Add("Quantity", typeof(int));
+            DataTable line = Table(data, "InvoiceLine", "ID", "InvoiceID", "Product", "Quantity");
             line.Rows.Add(12, 1, "Rivets", 7);
             int logged = StandIns.Entries().Length;
 

@@ -259,10 +259,7 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
             {
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.AddWithValue("@TableName", tableName);
-                bool wasOpen = connection.State == ConnectionState.Open;
-                if (!wasOpen)
-                    connection.Open();
-                try
+                Connected(connection, () =>
                 {
                     using (SqlDataReader reader = command.ExecuteReader())
                         while (reader.Read())
@@ -272,12 +269,8 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
                             if (Convert.ToBoolean(reader["is_primary_key"]))
                                 keys.Add(name);
                         }
-                }
-                finally
-                {
-                    if (!wasOpen)
-                        connection.Close();
-                }
+                    return keys;
+                });
             }
             if (keys.Count == 0)
                 throw new InvalidOperationException(string.Format("usp_GetTableColumns gives no key for the table {0}.", tableName));
@@ -367,18 +360,26 @@ namespace Microsoft.Samples.Synchronization.Data.SqlExpress
             {
                 for (int i = 0; i < parameters.Length; i += 2)
                     command.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
-                bool wasOpen = Connection.State == ConnectionState.Open;
+                return Connected(Connection, () => run(command));
+            }
+        }
+
+        /// <summary>
+        /// Runs work with the connection open, opening it for this call when it is closed.
+        /// </summary>
+        private static T Connected<T>(SqlConnection connection, Func<T> work)
+        {
+            bool wasOpen = connection.State == ConnectionState.Open;
+            if (!wasOpen)
+                connection.Open();
+            try
+            {
+                return work();
+            }
+            finally
+            {
                 if (!wasOpen)
-                    Connection.Open();
-                try
-                {
-                    return run(command);
-                }
-                finally
-                {
-                    if (!wasOpen)
-                        Connection.Close();
-                }
+                    connection.Close();
             }
         }
 
