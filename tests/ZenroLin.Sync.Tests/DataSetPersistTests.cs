@@ -59,7 +59,7 @@ namespace ZenroLin.Sync.Tests
             DataSet data = new DataSet();
             DataTable line = Table(data, "InvoiceLine", "ID", "InvoiceID", "Product", "Quantity");
             DataTable invoice = Table(data, "Invoice", "ID", "Number", "Customer");
-            data.Relations.Add(new DataRelation("Invoice_InvoiceLine", invoice.Columns["ID"], line.Columns["InvoiceID"], false));
+            data.Relations.Add("Invoice_InvoiceLine", invoice.Columns["ID"], line.Columns["InvoiceID"]);
             invoice.Rows.Add(3, "INV-003", "Initech");
             line.Rows.Add(31, 3, "Washers", 10);
             line.Rows.Add(32, 3, "Screws", 20);

@@ -169,15 +169,10 @@ namespace ZenroLin.Win.Services.Sync
 
                     if (pkcolumns.Count > 0)
                     {
-                        foreach (string column in pkcolumns)
-                        {
-                            // Adds a primary key constraint for each key column separately. With a
-                            // composite key each column becomes unique on its own, and rows that
-                            // repeat a value in one column then fail. A second call on the same
-                            // DataSet tries to add a constraint with a name that already exists.
-                            table.Constraints.Add(string.Format("PK_{0}_{1}", table.TableName, column), table.Columns[column], true);
-                        }
-
+                        // The key columns together become the table's primary key. A unique
+                        // constraint already on them (from a relation, or the DataSet's own
+                        // schema, or an earlier call) is reused rather than added again.
+                        table.PrimaryKey = pkcolumns.ConvertAll(column => table.Columns[column]).ToArray();
                     }
                 }
                 adapters.Add(table, adapter);
