@@ -80,6 +80,8 @@ namespace ZenroLin.Sync.Tests
 
             Changed(client, "UPDATE Item SET Name = 'Client edit', LastUpdatedDate = GETUTCDATE() WHERE ID = 3");
             Changed(server, "UPDATE Item SET Name = 'Server edit', LastUpdatedDate = GETUTCDATE() WHERE ID = 3");
+            agent.ServerConnectionString = server;
+            Assert.Equal(new[] { "Item", "Item2ndPass" }, agent.Configuration.SyncTables.Select(t => t.TableName));
             events.Clear();
             agent.Synchronize();
             Assert.Equal(new[] { "server failed Item" }, events.Where(e => e.Contains("failed")));

@@ -142,21 +142,20 @@ namespace ZenroLin.Sync.Tests
         }
 
         [Fact]
-        public void AFailedCallIsSentTwiceThenLoggedWithAnEmptyResult()
+        public void AFailedCallIsSentTwiceThenLoggedAndPassedOn()
         {
             using (FaultingEndpoint endpoint = new FaultingEndpoint("soap:Server", "broken"))
             {
                 int logged = StandIns.Entries().Length;
 
-                SyncContext context = Proxy().GetChanges(Group(), new SyncSession());
-                SyncSchema schema = Proxy().GetSchema(new Collection<string> { "Customer" }, new SyncSession());
+                Assert.Throws<SoapException>(() => Proxy().ApplyChanges(Group(), new DataSet(), new SyncSession()));
+                Assert.Throws<SoapException>(() => Proxy().GetChanges(Group(), new SyncSession()));
+                Assert.Throws<SoapException>(() => Proxy().GetSchema(new Collection<string> { "Customer" }, new SyncSession()));
                 SyncServerInfo info = Proxy().GetServerInfo(new SyncSession());
 
-                Assert.Null(context.DataSet);
-                Assert.Equal(0, schema.Tables.Count);
                 Assert.Null(info);
-                Assert.Equal(6, endpoint.Requests.Count);
-                Assert.Equal(3, StandIns.Errors(logged).Count(m => m.Contains("SoapException") && m.Contains("refused")));
+                Assert.Equal(8, endpoint.Requests.Count);
+                Assert.Equal(4, StandIns.Errors(logged).Count(m => m.Contains("SoapException") && m.Contains("refused")));
             }
         }
 
@@ -184,7 +183,7 @@ namespace ZenroLin.Sync.Tests
             table.Rows.Add("Added");
             using (FaultingEndpoint endpoint = new FaultingEndpoint("soap:Server", "broken"))
             {
-                Proxy().ApplyChanges(Group(), changes, new SyncSession());
+                Assert.Throws<SoapException>(() => Proxy().ApplyChanges(Group(), changes, new SyncSession()));
 
                 Assert.Equal(new[] { "Added" }, table.Rows.Cast<DataRow>().Select(r => r["Name"]));
                 Assert.All(endpoint.Requests, r => Assert.Contains("Added", r));

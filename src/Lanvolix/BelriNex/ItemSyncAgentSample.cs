@@ -297,7 +297,9 @@ namespace Lanvolix.BelriNex
             // Initialize global sync group
             this._globalSyncGroup = new SyncGroup("ItemSyncAgentGlobalSyncGroup");
 
-            // Initialize tables
+            // Initialize tables; those of an earlier Initialize (a connection string set again)
+            // are replaced.
+            base.Configuration.SyncTables.Clear();
             
             // Process sync table 'Item'
             this._itemTable = new ItemSyncTable();

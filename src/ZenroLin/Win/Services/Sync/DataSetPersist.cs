@@ -23,7 +23,7 @@ namespace ZenroLin.Win.Services.Sync
             switch (system_type_id)
             {
                 // Maps sys.types.system_type_id to the ADO.NET parameter type. Any id not listed
-                // throws NotSupportedException, which the catch in Save logs.
+                // throws NotSupportedException, which the catch in Save logs and passes on.
                 case 34: return SqlDbType.Image;
                 case 35: return SqlDbType.Text;
                 case 36: return SqlDbType.UniqueIdentifier;
@@ -94,8 +94,8 @@ namespace ZenroLin.Win.Services.Sync
                     try
                     {
                         // The connection must be closed when Save is called; Open throws
-                        // otherwise. Any failure here is only logged, and the adapter is still
-                        // added with whatever command text was built.
+                        // otherwise. Any failure here is logged and passed on, before any row is
+                        // written.
                         connection.Open();
                         command.Connection = connection;
                         command.CommandText = "usp_GetTableColumns";
@@ -117,29 +117,35 @@ namespace ZenroLin.Win.Services.Sync
                                 string column_name = Convert.ToString(reader["name"]);
                                 bool is_pk = Convert.ToBoolean(reader["is_primary_key"]);
                                 SqlDbType sqlDbType = GetSqlDbType(Convert.ToInt32(reader["system_type_id"]));
+                                // Column names go into the SQL in brackets. A column name need not
+                                // be a valid parameter name, so parameters are numbered and find
+                                // their column through SourceColumn.
+                                string column = QuoteIdentifier(column_name);
+                                string parameter_name = "@p" + adapter.InsertCommand.Parameters.Count;
                                 if (is_pk)
                                 {
                                     pkcolumns.Add(column_name);
-                                    adapter.DeleteCommand.Parameters.Add(column_name, sqlDbType);
-                                    // Column names are put into the SQL without brackets, so a
-                                    // name holding spaces or reserved words yields invalid SQL.
-                                    sbDelete.AppendFormat("{0} = @{0} AND ", column_name);
+                                    adapter.DeleteCommand.Parameters.Add(parameter_name, sqlDbType).SourceColumn = column_name;
+                                    sbDelete.AppendFormat("{0} = {1} AND ", column, parameter_name);
                                 }
                                 else
                                 {
-                                    sbUpdate.AppendFormat("{0} = @{0}, ", column_name);
+                                    sbUpdate.AppendFormat("{0} = {1}, ", column, parameter_name);
                                 }
-                                sbInsert.AppendFormat("{0}, ", column_name);
-                                sbInsertValues.AppendFormat("@{0}, ", column_name);
-                                adapter.InsertCommand.Parameters.Add(column_name, sqlDbType);
+                                sbInsert.AppendFormat("{0}, ", column);
+                                sbInsertValues.AppendFormat("{0}, ", parameter_name);
+                                adapter.InsertCommand.Parameters.Add(parameter_name, sqlDbType).SourceColumn = column_name;
                                 // The update command gets a parameter for every column, key or
                                 // not, because the SET list and the WHERE clause together
-                                // reference them all.
-                                adapter.UpdateCommand.Parameters.Add(column_name, sqlDbType);
+                                // reference them all. Key columns are only in the WHERE clause,
+                                // which finds the row by its original key.
+                                SqlParameter updateParameter = adapter.UpdateCommand.Parameters.Add(parameter_name, sqlDbType);
+                                updateParameter.SourceColumn = column_name;
+                                updateParameter.SourceVersion = is_pk ? DataRowVersion.Original : DataRowVersion.Current;
                             }
                             // Strips the trailing separator left by the loop. If the procedure
-                            // returns no rows, this throws on a too-short builder, and the catch
-                            // below logs it.
+                            // returns no rows (no such table), the statements come out invalid
+                            // and their errors are logged when they run.
                             sbInsertValues.Remove(sbInsertValues.Length - ", ".Length, ", ".Length);
                             sbInsert.Remove(sbInsert.Length - ", ".Length, ", ".Length).Append(sbInsertValues);
                             sbUpdate.Remove(sbUpdate.Length - ", ".Length, ", ".Length);
@@ -150,7 +156,7 @@ namespace ZenroLin.Win.Services.Sync
                             adapter.InsertCommand.CommandText = sbInsert.Append(")").ToString();
                             // The update reuses the key filter, so key columns appear only in the
                             // WHERE clause and are never assigned. For key Id and column Name the
-                            // result is "UPDATE [T] SET Name = @Name WHERE Id = @Id".
+                            // result is "UPDATE [T] SET [Name] = @p1 WHERE [Id] = @p0".
                             adapter.UpdateCommand.CommandText = sbUpdate.Append(sbDelete).ToString();
                             adapter.DeleteCommand.CommandText = sbDeleteCommand.Append(sbDelete).ToString();
                         }
@@ -158,9 +164,9 @@ namespace ZenroLin.Win.Services.Sync
                     }
                     catch (Exception ex)
                     {
-                        // Errors go to the event log and are not rethrown, so the caller cannot
-                        // tell that a table failed.
+                        // Errors go to the event log and to the caller; nothing is saved.
                         SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+                        throw;
                     }
                     finally
                     {
@@ -215,15 +221,12 @@ namespace ZenroLin.Win.Services.Sync
             {
                 Update(adapters, tables[i], DataViewRowState.Deleted);
             }
-            // Updates and then inserts go parents-first, so a child row finds its new or changed
-            // parent row already present.
-            for (int i = 0; i < tables.Count; i++)
-            {
-                Update(adapters, tables[i], DataViewRowState.ModifiedCurrent);
-            }
+            // Inserts and then updates go table by table, parents-first, so a new or changed row
+            // finds its new or changed parent row already present.
             for (int i = 0; i < tables.Count; i++)
             {
                 Update(adapters, tables[i], DataViewRowState.Added);
+                Update(adapters, tables[i], DataViewRowState.ModifiedCurrent);
             }
         }
 
@@ -231,19 +234,25 @@ namespace ZenroLin.Win.Services.Sync
         {
             try
             {
-                // One failing row is caught below and ends the whole batch, so later rows in this
-                // command are skipped without being retried.
+                // A failing row is logged, and the rows after it are still written.
                 command.Connection.Open();
                 foreach (DataRow row in rows)
                 {
-                    foreach (SqlParameter parameter in command.Parameters)
+                    try
                     {
-                        // Deleted rows are only readable in their Original version, so deletes
-                        // pass DataRowVersion.Original. Each parameter name must match a DataTable
-                        // column name, or the indexer throws.
-                        parameter.Value = row[parameter.ParameterName, version];
+                        foreach (SqlParameter parameter in command.Parameters)
+                        {
+                            // Deleted rows are only readable in their Original version, so deletes
+                            // pass DataRowVersion.Original; so do the update's key parameters. Each
+                            // source column must match a DataTable column name, or the indexer throws.
+                            parameter.Value = row[parameter.SourceColumn, parameter.SourceVersion == DataRowVersion.Original ? DataRowVersion.Original : version];
+                        }
+                        command.ExecuteNonQuery();
                     }
-                    command.ExecuteNonQuery();
+                    catch (Exception ex)
+                    {
+                        SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+                    }
                 }
             }
             catch (Exception ex)

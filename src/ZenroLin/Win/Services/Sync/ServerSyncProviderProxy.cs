@@ -67,14 +67,16 @@ namespace ZenroLin.Win.Services.Sync
 			catch (SoapException sex)
 			{
 				// A "ChangeTrackingCleanedUp" fault from the server is passed to the caller; every
-				// other failure is logged and the empty context is returned.
+				// other failure is logged and then passed to the caller as well.
 				if (sex.Code != null && sex.Code.Name == "ZenroLinServices" && sex.Detail.InnerText == "ChangeTrackingCleanedUp")
 					throw sex;
 				SyncService.Current.WriteEntry(ExceptionHelper.FormatException(sex), EventLogEntryType.Error);
+				throw;
 			}
 			catch (Exception ex)
 			{
 				SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+				throw;
 			}
 			return context;
 		}
@@ -93,7 +95,7 @@ namespace ZenroLin.Win.Services.Sync
 					catch (OutOfMemoryException oex)
 					{
 						// Out-of-memory is not retried, but the outer handler still logs it and
-						// returns the empty context.
+						// passes it on.
 						throw oex;
 					}
 					catch (Exception ex)
@@ -108,10 +110,12 @@ namespace ZenroLin.Win.Services.Sync
 				if (sex.Code != null && sex.Code.Name == "ZenroLinServices" && sex.Detail.InnerText == "ChangeTrackingCleanedUp")
 					throw sex;
 				SyncService.Current.WriteEntry(ExceptionHelper.FormatException(sex), EventLogEntryType.Error);
+				throw;
 			}
 			catch (Exception ex)
 			{
 				SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+				throw;
 			}
 			return context;
 		}
@@ -159,10 +163,12 @@ namespace ZenroLin.Win.Services.Sync
 				if (sex.Code != null && sex.Code.Name == "ZenroLinServices" && sex.Detail.InnerText == "ChangeTrackingCleanedUp")
 					throw sex;
 				SyncService.Current.WriteEntry(ExceptionHelper.FormatException(sex), EventLogEntryType.Error);
+				throw;
 			}
 			catch (Exception ex)
 			{
 				SyncService.Current.WriteEntry(ExceptionHelper.FormatException(ex), EventLogEntryType.Error);
+				throw;
 			}
 			return schema;
 		}

@@ -120,8 +120,10 @@ namespace ZenroLin.Win.Services.Sync
                 // block.
                 lock(syncLock) {
                     current = new ServiceSyncAgent();
-                    currentServiceUrl = ZenroLinSyncDataUrl;
+                    // Recorded after Init, whose proxy getter must still see the old address to
+                    // build a proxy for the new one.
                     current.Init();
+                    currentServiceUrl = ZenroLinSyncDataUrl;
                     current.SetupSync();
                 }
             }
