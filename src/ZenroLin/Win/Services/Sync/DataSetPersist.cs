@@ -307,16 +307,16 @@ namespace ZenroLin.Win.Services.Sync
         /// Get a parent table
         /// </summary>
         /// <param name="data">Dataset</param>
-        /// <param name="procesedTables">Processed tables</param>
+        /// <param name="processedTables">Processed tables</param>
         /// <returns></returns>
-        private static DataTable GetRootTable(DataSet data, Dictionary<DataTable, bool> procesedTables)
+        private static DataTable GetRootTable(DataSet data, Dictionary<DataTable, bool> processedTables)
         {
             foreach (DataTable table in data.Tables)
             {
-                if (!procesedTables.ContainsKey(table) && IsRootTable(table, procesedTables))
+                if (!processedTables.ContainsKey(table) && IsRootTable(table, processedTables))
                 {
                     // The dictionary acts as a visited set; its bool value is never read.
-                    procesedTables.Add(table, false);
+                    processedTables.Add(table, false);
                     return table;
                 }
             }
@@ -327,16 +327,16 @@ namespace ZenroLin.Win.Services.Sync
         /// Is it a parent table
         /// </summary>
         /// <param name="table">Data table</param>
-        /// <param name="procesedTables">Processed tables</param>
+        /// <param name="processedTables">Processed tables</param>
         /// <returns>Parent table</returns>
-        private static bool IsRootTable(DataTable table, Dictionary<DataTable, bool> procesedTables)
+        private static bool IsRootTable(DataTable table, Dictionary<DataTable, bool> processedTables)
         {
             foreach (DataRelation relation in table.ParentRelations)
             {
                 DataTable parentTable = relation.ParentTable;
                 // A relation from a table to itself does not block it, so self-referencing tables
                 // can still be ordered.
-                if (parentTable != table && !procesedTables.ContainsKey(parentTable))
+                if (parentTable != table && !processedTables.ContainsKey(parentTable))
                 {
                     return false;
                 }
