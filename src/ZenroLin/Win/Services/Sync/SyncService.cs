@@ -45,7 +45,7 @@ namespace ZenroLin.Win.Services.Sync
                 try
                 {
                     if (ConfigurationManager.AppSettings["IntervalMilliseconds"] != null)
-                        return int.Parse(ConfigurationManager.AppSettings["IntervalMilliseconds"].ToString());
+                        return int.Parse(ConfigurationManager.AppSettings["IntervalMilliseconds"]);
                 }
                 catch
                 {
@@ -65,7 +65,7 @@ namespace ZenroLin.Win.Services.Sync
                 try
                 {
                     if (ConfigurationManager.AppSettings["EnabledDebugInfoLogging"] != null)
-                        return bool.Parse(ConfigurationManager.AppSettings["EnabledDebugInfoLogging"].ToString());
+                        return bool.Parse(ConfigurationManager.AppSettings["EnabledDebugInfoLogging"]);
                 }
                 catch
                 {
